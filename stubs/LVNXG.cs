@@ -1,4 +1,4 @@
-// Stand-in for LabVIEW NXG's COM interfaces (LabVIEW NXG and COM are not on Linux): it prints each call it gets.
+// Stand-in for LabVIEW NXG's COM interfaces (LabVIEW NXG and COM are not on Linux): it prints the job calls it gets.
 using System;
 
 namespace NationalInstruments.LVNXG.COMServer.Interfaces
